@@ -16,9 +16,8 @@ namespace NationalInstruments.Vision
         {
             using (BinaryReader reader = new BinaryReader(File.OpenRead(fileName)))
             {
-                string riff = Tag(reader);
-                reader.ReadInt32();
-                if (riff != "RIFF" || Tag(reader) != "AVI ")
+                string head = Encoding.ASCII.GetString(reader.ReadBytes(12));
+                if (head.Length < 12 || !head.StartsWith("RIFF") || !head.EndsWith("AVI "))
                     throw new InvalidDataException(fileName + " is not an AVI file.");
                 while (reader.BaseStream.Position + 8 <= reader.BaseStream.Length)
                 {
