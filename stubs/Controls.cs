@@ -220,15 +220,10 @@ namespace NationalInstruments.UI.WindowsForms
         {
         }
 
-        private float Radius
-        {
-            get { return Math.Max(1, Math.Min(Width, Height) / 2 - 10); }
-        }
-
         protected override void OnPaint(PaintEventArgs e)
         {
             base.OnPaint(e);
-            float r = Radius, cx = Width / 2f, cy = Height / 2f;
+            float r = Math.Max(1, Math.Min(Width, Height) / 2 - 10), cx = Width / 2f, cy = Height / 2f;
             if (ScaleBaseLineVisible)
                 e.Graphics.DrawArc(SystemPens.ControlText, cx - r, cy - r, 2 * r, 2 * r, -ScaleArc.StartAngle, -ScaleArc.SweepAngle);
             double angle = (ScaleArc.StartAngle + ScaleArc.SweepAngle * (value - range.Minimum) / (range.Maximum - range.Minimum)) * Math.PI / 180;

@@ -21,7 +21,7 @@ namespace NationalInstruments.Vision
                     throw new InvalidDataException(fileName + " is not an AVI file.");
                 while (reader.BaseStream.Position + 8 <= reader.BaseStream.Length)
                 {
-                    string id = Tag(reader);
+                    string id = Encoding.ASCII.GetString(reader.ReadBytes(4));
                     int size = reader.ReadInt32();
                     if (id == "LIST")
                         reader.ReadBytes(4);
@@ -39,11 +39,6 @@ namespace NationalInstruments.Vision
         }
 
         public int Frames { get; }
-
-        private static string Tag(BinaryReader reader)
-        {
-            return Encoding.ASCII.GetString(reader.ReadBytes(4));
-        }
     }
 }
 
