@@ -1,6 +1,7 @@
 namespace NationalInstruments.Vision.MeasurementStudioDemo
 {
 	using System;
+	using System.Linq;
 	using System.Drawing;
 	using System.ComponentModel;
 	using System.Windows.Forms;
@@ -207,9 +208,10 @@ namespace NationalInstruments.Vision.MeasurementStudioDemo
         public void PlotClassifier(double[] classCount)
         {
             // Element i is drawn at x = i with a step of 1, and XYStep filling makes a bar from i
-            // to i+1 under the caption at i + 0.1. The array order must be Motor, Bolt, Screw,
+            // to i+1 under the caption at i + 0.1; the last count is drawn once more at its end
+            // so that the last class gets its bar too. The array order must be Motor, Bolt, Screw,
             // Gear, Washer, Worm, Bracket. Counts above 5 run past the fixed y range.
-            waveformGraph1.Plots[0].PlotY(classCount,0.0,1.0);
+            waveformGraph1.Plots[0].PlotY(classCount.Concat(classCount.Skip(classCount.Length - 1)).ToArray(),0.0,1.0);
         }
 
 	}

@@ -127,8 +127,8 @@ namespace NationalInstruments.UI.WindowsForms
             {
                 float y = Scale(plot.Data[i], yRange, area.Bottom, -area.Height);
                 points.Add(new PointF(Scale(plot.X(i), xRange, area.Left, area.Width), y));
-                // A step holds each value up to the next x, the last one for one more increment.
-                if (plot.LineStep == LineStep.XYStep)
+                // A step holds each value up to the next point's x; the last point has no step.
+                if (plot.LineStep == LineStep.XYStep && i + 1 < plot.Data.Count)
                     points.Add(new PointF(Scale(plot.X(i + 1), xRange, area.Left, area.Width), y));
             }
             if (plot.FillMode != PlotFillMode.None)
