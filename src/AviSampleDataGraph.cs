@@ -127,7 +127,7 @@ namespace NationalInstruments.Vision.MeasurementStudioDemo
             this.waveformGraph1.Location = new Point(0, 0);
             this.waveformGraph1.Name = "waveformGraph1";
             this.waveformGraph1.Plots.AddRange(new WaveformPlot[] { this.waveformPlot1 });
-            this.waveformGraph1.Size = new Size(0x192, 0xe9);
+            this.waveformGraph1.Size = new Size(402, 233);
             this.waveformGraph1.TabIndex = 0;
             this.waveformGraph1.XAxes.AddRange(new XAxis[] { this.xAxis1 });
             this.waveformGraph1.YAxes.AddRange(new YAxis[] { this.yAxis1 });
@@ -143,7 +143,7 @@ namespace NationalInstruments.Vision.MeasurementStudioDemo
             this.AutoSize = true;
             this.Controls.Add(this.waveformGraph1);
             this.Name = "AviSampleDataGraph";
-            this.Size = new Size(0x195, 0xec);
+            this.Size = new Size(405, 236);
             this.waveformGraph1.EndInit();
             this.xyCursor1.EndInit();
             this.ResumeLayout(false);
