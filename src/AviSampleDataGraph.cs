@@ -95,7 +95,7 @@ namespace NationalInstruments.Vision.MeasurementStudioDemo
         {
             this.waveformGraph1.ClearData();
             // The axis spans frame indices, so maxFrame 100 gives 0..99.
-            this.waveformGraph1.XAxes[0].Range = new Range(0.0, (double)(maxFrame - 1));
+            this.waveformGraph1.XAxes[0].Range = new Range(0.0, maxFrame - 1);
         }
         
         public void DoneReading()
